@@ -497,7 +497,7 @@ namespace UserModule_DVRPRESETEMULATOR_V2_0
     /// </summary>
     public int IsNull( Object obj ) 
         { 
-        return (int)( ( (Object) ( obj ) == null ) ? 1 : 0 ) ; 
+        return obj == null ? 1 : 0;
             
         }
         
