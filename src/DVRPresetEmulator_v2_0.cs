@@ -431,7 +431,7 @@ namespace UserModule_DVRPRESETEMULATOR_V2_0
         { 
         try
         {
-            SplusExecutionContext __context__ = SplusFunctionMainStartCode();
+            SplusFunctionMainStartCode();
             
             
         }
